@@ -1,0 +1,11 @@
+using Interface = LansaNia.DataAccessLayerModule.Interface;
+
+namespace LansaNia.DataAccessLayerModule.Constants
+{
+    /// <summary>
+    /// Inherits every workspace name from the interface constants unchanged.
+    /// </summary>
+    public class WorkspaceNames : Interface.Constants.WorkspaceNames
+    {
+    }
+}
