@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using LansaNia.Infrastructure.Interface;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.Commands;
+using Microsoft.Practices.CompositeUI.UIElements;
 using LansaNia.DataViewerModule.Constants;
 
 namespace LansaNia.DataViewerModule

@@ -13,6 +13,6 @@ namespace LansaNia.DataViewerModule.Constants
     public class CommandNames :
         DataViewerModule.Interface.Constants.CommandNames
     {
-
+        public const string ViewData = "ViewData";
     }
 }

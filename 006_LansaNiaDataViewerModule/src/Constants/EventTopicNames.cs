@@ -12,6 +12,6 @@ namespace LansaNia.DataViewerModule.Constants
     public class EventTopicNames :
         DataViewerModule.Interface.Constants.EventTopicNames
     {
-
+        public const string InitialDataLoad = "InitialDataLoad";
     }
 }

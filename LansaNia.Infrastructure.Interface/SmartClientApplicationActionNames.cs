@@ -1,0 +1,7 @@
+namespace LansaNia.Infrastructure.Interface
+{
+    public static class SmartClientApplicationActionNames
+    {
+        public const string FormClosing = "FormClosing";
+    }
+}
