@@ -40,10 +40,7 @@ namespace LansaNia.Tests
                 _application.Run();
                 _ended.Set();
             });
-            while (_application.Shell == null || !_application.Shell.IsHandleCreated)
-            {
-                Thread.Sleep(20);
-            }
+            Assert.True(SpinWait.SpinUntil(() => _application.Shell != null && _application.Shell.IsHandleCreated, 10000));
         }
 
         public void Dispose()
@@ -60,6 +57,11 @@ namespace LansaNia.Tests
             return (T)_application.Shell.Invoke(action);
         }
 
+        private void On(Action action)
+        {
+            _application.Shell.Invoke(action);
+        }
+
         /// <summary>
         /// Runs the action on the UI thread, gives the message box that it shows the answer, waits
         /// for the action to end and returns the text of the box.
@@ -68,11 +70,7 @@ namespace LansaNia.Tests
         {
             IAsyncResult result = _application.Shell.BeginInvoke(action);
             Form box = null;
-            while (box == null)
-            {
-                Thread.Sleep(20);
-                box = On(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"));
-            }
+            Assert.True(SpinWait.SpinUntil(() => (box = On(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null, 10000));
             string text = On(() =>
             {
                 box.DialogResult = answer;
@@ -166,7 +164,7 @@ namespace LansaNia.Tests
             On(() => PrimaryAddress(view).Text = "Rue du pont,4,1360");
             On(() => Persons(view).SelectedItem = "Jean Dupont");
 
-            On(() => { _application.Shell.Close(); return 0; });
+            _application.Shell.BeginInvoke(new Action(_application.Shell.Close));
             Assert.True(_ended.Wait(10000));
         }
 
@@ -174,11 +172,11 @@ namespace LansaNia.Tests
         public void CloseButtonTakesTheViewOutAndTheMenuShowsItAgain()
         {
             DataView view = OpenView();
-            On(() => { view.Controls.OfType<Button>().Single().PerformClick(); return 0; });
+            On(view.Controls.OfType<Button>().Single().PerformClick);
             DeckWorkspace workspace = On(() => _application.Shell.Controls.OfType<DeckWorkspace>().Single());
             Assert.Equal(0, On(() => workspace.Controls.Count));
 
-            On(() => { MenuItem.PerformClick(); return 0; });
+            On(MenuItem.PerformClick);
             Assert.Same(view, On(() => workspace.Controls.Cast<Control>().Single()));
         }
     }
