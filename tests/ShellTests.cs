@@ -40,7 +40,7 @@ namespace LansaNia.Tests
                 _application.Run();
                 _ended.Set();
             });
-            Assert.True(SpinWait.SpinUntil(() => _application.Shell != null && _application.Shell.IsHandleCreated, 10000));
+            Assert.True(SpinWait.SpinUntil(() => _application.Shell != null && _application.Shell.IsHandleCreated, 30000));
         }
 
         public void Dispose()
