@@ -35,12 +35,21 @@ namespace LansaNia.Tests
 
         public ShellTests()
         {
+            Exception failure = null;
             Starts.Add(() =>
             {
-                _application.Run();
+                try
+                {
+                    _application.Run();
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
                 _ended.Set();
             });
-            Assert.True(SpinWait.SpinUntil(() => _application.Shell != null && _application.Shell.IsHandleCreated, 30000));
+            Assert.True(SpinWait.SpinUntil(() => _ended.IsSet || (_application.Shell != null && _application.Shell.IsHandleCreated), 30000));
+            Assert.Null(failure);
         }
 
         public void Dispose()
