@@ -1,7 +1,6 @@
 // Stand-in for the Composite UI Application Block, which no registry serves: the attributes that
 // this project's code puts on its classes, read by WorkItem when it builds an object.
 using System;
-using Microsoft.Practices.CompositeUI.EventBroker;
 
 namespace Microsoft.Practices.CompositeUI
 {
