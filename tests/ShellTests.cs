@@ -150,6 +150,10 @@ namespace LansaNia.Tests
             On(() => Persons(view).SelectedItem = "Jean Dupont");
             Assert.Equal("Rue du pont,3,1360", On(() => PrimaryAddress(view).Text));
             Assert.Equal("", On(() => SecondaryAddress(view).Text));
+
+            ((Person)_application.RootWorkItem.Services.Get<IDataAccessLayer>().GetPersons(p => p.LastName == "Kelly").Single()).Addresses.Clear();
+            On(() => Persons(view).SelectedItem = "Grace Kelly");
+            Assert.Equal("", On(() => PrimaryAddress(view).Text));
         }
 
         [Fact]

@@ -59,9 +59,8 @@ namespace LansaNia.DataViewerModule
             IPerson selectedPerson = DAL.GetPersons(p => FormatPerson(p) == View.SelectedPerson).FirstOrDefault();
             if (selectedPerson != null)
             {
-                // First() throws when the selected person has no addresses; the secondary address
-                // tolerates absence and shows an empty string.
-                View.PrimaryAddress = FormatAddress(selectedPerson.Addresses.First());
+                // A missing address shows as an empty string.
+                View.PrimaryAddress = FormatAddress(selectedPerson.Addresses.FirstOrDefault());
                 View.SecondaryAddress = FormatAddress(selectedPerson.Addresses.Skip(1).FirstOrDefault());
                 // Loading a new person resets the edit flag, since filling PrimaryAddress here may
                 // itself raise the view's change notification.
