@@ -53,7 +53,7 @@ namespace LansaNia.DataViewerModule
         {
             // The view's type name is the smart part id, so opening the command again targets the
             // same view identifier in the right workspace.
-            DataView view = ShowViewInWorkspace<DataView>(typeof(DataView).ToString(), WorkspaceNames.RightWorkspace);
+            ShowViewInWorkspace<DataView>(typeof(DataView).ToString(), WorkspaceNames.RightWorkspace);
         }
     }
 }
