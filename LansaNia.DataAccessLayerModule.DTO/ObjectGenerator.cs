@@ -10,8 +10,7 @@ namespace LansaNia.DataAccessLayerModule.DTO
 		/// </summary>
 		public static IEnumerable<IPerson> GetLongListOfPersons()
 		{
-			var lst = new List<IPerson>();
-			return lst;
+			return new List<IPerson>();
 		}
 	}
 }
